@@ -48,16 +48,16 @@ namespace WM_Report
             {
                 var _x = location.Substring(0, location.IndexOf(",")).Replace("{X=", "");
                 var _y = location.Substring(location.IndexOf(",") + 1).Replace("Y=", "").Replace("}", "");
-                x = System.Convert.ToInt32(_x);
-                y = System.Convert.ToInt32(_y);
+                x = Convert.ToInt32(_x);
+                y = Convert.ToInt32(_y);
             }
 
             if (size != string.Empty)
             {
                 var _w = size.Substring(0, size.IndexOf(",")).Replace("{Width=", "");
                 var _h = size.Substring(size.IndexOf(",") + 1).Replace("Height=", "").Replace("}", "");
-                w = System.Convert.ToInt32(_w);
-                h = System.Convert.ToInt32(_h);
+                w = Convert.ToInt32(_w);
+                h = Convert.ToInt32(_h);
             }
 
             if (location != string.Empty && size != string.Empty)
