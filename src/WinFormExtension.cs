@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace WM_Report
 {
     /// <summary>
-    /// WinFormsToStoreWindowState
+    /// Stores a form's size, location and window state in the registry and restores them.
     /// </summary>
     public static class WinFormExtension
     {
