@@ -9,10 +9,8 @@ namespace WM_Report
 
         public static string Lesen(string schluessel)
         {
-            string result = string.Empty;
-
             key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\DORTATIA-Report");
-            result = key.GetValue(schluessel, "").ToString();
+            string result = key.GetValue(schluessel, "").ToString();
             key.Close();
 
             return result;
